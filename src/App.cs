@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+namespace SpineCalculator
+{
+    public class App : Application
+    {
+        public App()
+        {
+            MainPage = new MainPage();
+        }
+    }
+}
